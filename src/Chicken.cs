@@ -235,7 +235,7 @@ namespace FunnyFarmCSharp
 				if(hFactor < 0)
 				{
 					hFactor = -hFactor;
-					pbChicken.Image = Image.FromFile("Images\\Chicken-Left-Transparent.gif");
+					pbChicken.Image = Image.FromFile("Images/Chicken-Left-Transparent.gif");
 					this.Region = (System.Drawing.Region)LRegion.Clone();	
 				}
 			}
@@ -245,7 +245,7 @@ namespace FunnyFarmCSharp
 				if(hFactor > 0)
 				{
 					hFactor = -hFactor;
-					pbChicken.Image = Image.FromFile("Images\\Chicken-Right-Transparent.gif");
+					pbChicken.Image = Image.FromFile("Images/Chicken-Right-Transparent.gif");
 					this.Region = (System.Drawing.Region)RRegion.Clone();
 				}
 			}

@@ -96,7 +96,7 @@ namespace FunnyFarmCSharp
 			c.Visible = false;
 			c.SetHome(this);
 			CoupLetter.Text = c.GetChar().ToString();
-			pbCoup.Image = Image.FromFile("Images\\coup-transparent-populated.gif");
+			pbCoup.Image = Image.FromFile("Images/coup-transparent-populated.gif");
 		}
 		/// <summary>
 		/// Releases the resident back to roaming, clears the letter and stops any blinking; returns
@@ -111,7 +111,7 @@ namespace FunnyFarmCSharp
 			// Set to a space, not emptied, so GetChar returns ' ' for an empty coop either way.
 			CoupLetter.Text = " ";
 			resident.SetHome(null);
-			pbCoup.Image = Image.FromFile("Images\\coup-transparent.gif");
+			pbCoup.Image = Image.FromFile("Images/coup-transparent.gif");
 			Chicken tmpChicken = resident;
 			resident = null;
 			ff.StopBlink();

@@ -12,13 +12,12 @@ namespace FunnyFarmCSharp
 		private ShapelyPictureBox spbYes;
 		private ShapelyPictureBox spbNo;
 		/// <summary>
-		/// Paths are relative to the working directory, and FromFile throws on a missing file, so
-		/// the dialog cannot be constructed.
+		/// Paths are relative to the working directory, and FromFile throws on a missing file.
 		/// </summary>
-		private Image iYes = Image.FromFile ( "Images\\Yes.bmp" );
-		private Image iYesH = Image.FromFile ( "Images\\Yes-Highlight.bmp" );
-		private Image iNo = Image.FromFile ( "Images\\No.bmp" );
-		private Image iNoH = Image.FromFile ( "Images\\No-Highlight.bmp" );
+		private Image iYes = Image.FromFile ( "Images/Yes.bmp" );
+		private Image iYesH = Image.FromFile ( "Images/Yes-Highlight.bmp" );
+		private Image iNo = Image.FromFile ( "Images/No.bmp" );
+		private Image iNoH = Image.FromFile ( "Images/No-Highlight.bmp" );
 		private Cursor oldCur = Cursor.Current;
 		/// <summary>
 		/// Required designer variable.

@@ -133,112 +133,112 @@ namespace FunnyFarmCSharp {
 		/// <summary>
 		/// An Image of the Learn To Play button.
 		/// </summary>
-		private System.Drawing.Image iLTP = System.Drawing.Image.FromFile("Images\\LearnToPlay.bmp");
+		private System.Drawing.Image iLTP = System.Drawing.Image.FromFile("Images/LearnToPlay.bmp");
 		
 		/// <summary>
 		/// An Image of the Learn To Play button when highlighted.
 		/// </summary>
-		private System.Drawing.Image iLTPH = System.Drawing.Image.FromFile("Images\\LearnToPlay-Highlight.bmp");
+		private System.Drawing.Image iLTPH = System.Drawing.Image.FromFile("Images/LearnToPlay-Highlight.bmp");
 		
 		/// <summary>
 		/// An Image of the Hint button when highlighted.
 		/// </summary>
-		private System.Drawing.Image iHH = System.Drawing.Image.FromFile("Images\\Hint-Highlight.bmp");
+		private System.Drawing.Image iHH = System.Drawing.Image.FromFile("Images/Hint-Highlight.bmp");
 		
 		/// <summary>
 		/// An Image of the Hint button when not highlighted.
 		/// </summary>
-		private System.Drawing.Image iH = System.Drawing.Image.FromFile("Images\\Hint.bmp");
+		private System.Drawing.Image iH = System.Drawing.Image.FromFile("Images/Hint.bmp");
 		
 		/// <summary>
 		/// An Image of the Check Word button when not highlighted.
 		/// </summary>
-		private System.Drawing.Image iCW = System.Drawing.Image.FromFile("Images\\CheckWord.bmp");
+		private System.Drawing.Image iCW = System.Drawing.Image.FromFile("Images/CheckWord.bmp");
 		
 		/// <summary>
 		/// An Image of the Check Word button when highlighted.
 		/// </summary>
-		private System.Drawing.Image iCWH = System.Drawing.Image.FromFile("Images\\CheckWord-Highlight.bmp");
+		private System.Drawing.Image iCWH = System.Drawing.Image.FromFile("Images/CheckWord-Highlight.bmp");
 		
 		/// <summary>
 		/// An Image of the Skip Word button when not highlighted.
 		/// </summary>
-		private System.Drawing.Image iSW = System.Drawing.Image.FromFile("Images\\SkipWord.bmp");
+		private System.Drawing.Image iSW = System.Drawing.Image.FromFile("Images/SkipWord.bmp");
 		
 		/// <summary>
 		/// An Image of the Skip Word button when highlighted.
 		/// </summary>
-		private System.Drawing.Image iSWH = System.Drawing.Image.FromFile("Images\\SkipWord-Highlight.bmp");
+		private System.Drawing.Image iSWH = System.Drawing.Image.FromFile("Images/SkipWord-Highlight.bmp");
 		
 		/// <summary>
 		/// An Image of the Help button when not highlighted.
 		/// </summary>
-		private System.Drawing.Image iHELP = System.Drawing.Image.FromFile("Images\\LearnGame.bmp");
+		private System.Drawing.Image iHELP = System.Drawing.Image.FromFile("Images/LearnGame.bmp");
 		
 		/// <summary>
 		/// An Image of the Help button when highlighted.
 		/// </summary>
-		private System.Drawing.Image iHELPH = System.Drawing.Image.FromFile("Images\\LearnGame-Highlight.bmp");
+		private System.Drawing.Image iHELPH = System.Drawing.Image.FromFile("Images/LearnGame-Highlight.bmp");
 		
 		/// <summary>
 		/// An Image of the Quit button when not highlighted.
 		/// </summary>
-		private System.Drawing.Image iQUIT = System.Drawing.Image.FromFile("Images\\Quit.bmp");
+		private System.Drawing.Image iQUIT = System.Drawing.Image.FromFile("Images/Quit.bmp");
 		
 		/// <summary>
 		/// An Image of the Quit button when highlighted.
 		/// </summary>
-		private System.Drawing.Image iQUITH = System.Drawing.Image.FromFile("Images\\Quit-Highlight.bmp");
+		private System.Drawing.Image iQUITH = System.Drawing.Image.FromFile("Images/Quit-Highlight.bmp");
 		
 		/// <summary>
 		/// An Image of the End Game OK button when not highlighted.
 		/// </summary>
-		private System.Drawing.Image iOK = System.Drawing.Image.FromFile("Images\\Home.bmp");
+		private System.Drawing.Image iOK = System.Drawing.Image.FromFile("Images/Home.bmp");
 
 		/// <summary>
 		/// An Image of the End Game OK button when highlighted.
 		/// </summary>
-		private System.Drawing.Image iOKH = System.Drawing.Image.FromFile("Images\\Home-Highlight.bmp");
+		private System.Drawing.Image iOKH = System.Drawing.Image.FromFile("Images/Home-Highlight.bmp");
 		
 		/// <summary>
 		/// An Image of the large Barn button when not highlighted.
 		/// </summary>
-		private System.Drawing.Image iBarnLarge = System.Drawing.Image.FromFile("Images\\Barn-Colour-Large.gif");
+		private System.Drawing.Image iBarnLarge = System.Drawing.Image.FromFile("Images/Barn-Colour-Large.gif");
 		
 		/// <summary>
 		/// An Image of the large Barn button when highlighted.
 		/// </summary>
-		private System.Drawing.Image iBarnLargeH = System.Drawing.Image.FromFile("Images\\Barn-Colour-Large-Highlight.gif");
+		private System.Drawing.Image iBarnLargeH = System.Drawing.Image.FromFile("Images/Barn-Colour-Large-Highlight.gif");
 		
 		/// <summary>
 		/// An Image of the Turn Speech On button.
 		/// </summary>
-		private System.Drawing.Image iSpeechOff = System.Drawing.Image.FromFile("Images\\SpeechIconX.gif");
+		private System.Drawing.Image iSpeechOff = System.Drawing.Image.FromFile("Images/SpeechIconX.gif");
 		
 		/// <summary>
 		/// An Image of the Turn Speech Off button.
 		/// </summary>
-		private System.Drawing.Image iSpeechOn = System.Drawing.Image.FromFile("Images\\SpeechIcon.gif");
+		private System.Drawing.Image iSpeechOn = System.Drawing.Image.FromFile("Images/SpeechIcon.gif");
 		
 		/// <summary>
 		/// An Image of the Turn Sound On button.
 		/// </summary>
-		private System.Drawing.Image iSoundOff = System.Drawing.Image.FromFile("Images\\SoundIconX.gif");
+		private System.Drawing.Image iSoundOff = System.Drawing.Image.FromFile("Images/SoundIconX.gif");
 		
 		/// <summary>
 		/// An Image of the Turn Sound Off button.
 		/// </summary>
-		private System.Drawing.Image iSoundOn = System.Drawing.Image.FromFile("Images\\SoundIcon.gif");
+		private System.Drawing.Image iSoundOn = System.Drawing.Image.FromFile("Images/SoundIcon.gif");
 		
 		/// <summary>
 		/// An Image of the small Barn button when not highlighted.
 		/// </summary>
-		private System.Drawing.Bitmap iBarnSmall = (System.Drawing.Bitmap) (System.Drawing.Image.FromFile("Images\\Barn-Colour-Small.bmp"));
+		private System.Drawing.Bitmap iBarnSmall = (System.Drawing.Bitmap) (System.Drawing.Image.FromFile("Images/Barn-Colour-Small.bmp"));
 		
 		/// <summary>
 		/// An Image of the small Barn button when highlighted.
 		/// </summary>
-		private System.Drawing.Bitmap iBarnSmallH = (System.Drawing.Bitmap) (System.Drawing.Image.FromFile("Images\\Barn-Colour-Small-Highlight.bmp"));
+		private System.Drawing.Bitmap iBarnSmallH = (System.Drawing.Bitmap) (System.Drawing.Image.FromFile("Images/Barn-Colour-Small-Highlight.bmp"));
 		
 		private System.Windows.Forms.PictureBox pictureBox2;
 		private System.Windows.Forms.Label lScore;
