@@ -16,6 +16,8 @@ static class Farm
 	/// <summary>The form as Main creates it, shown.</summary>
 	public static FunnyFarm Open()
 	{
+		// The pointer is kept off the window, so that only the tests enter and leave its controls.
+		Cursor.Position = new System.Drawing.Point(Screen.PrimaryScreen.Bounds.Right - 1, Screen.PrimaryScreen.Bounds.Bottom - 1);
 		var form = new FunnyFarm();
 		form.Show();
 		Application.DoEvents();
@@ -47,6 +49,55 @@ static class Farm
 	public static string Front(FunnyFarm form)
 	{
 		return form.Controls[0].Name;
+	}
+
+	/// <summary>
+	/// Runs the action, answering the FarmDialog it opens with its own Yes or No button while
+	/// ShowDialog runs; returns the dialog's message.
+	/// </summary>
+	public static string Answer(bool yes, Action action)
+	{
+		string message = null;
+		using (var timer = new Timer { Interval = 50 })
+		{
+			timer.Tick += delegate
+			{
+				foreach (Form open in Application.OpenForms)
+				{
+					if (open is FarmDialog)
+					{
+						timer.Stop();
+						message = Field<Label>(open, "lMessage").Text;
+						Raise(open, yes ? "spbYes" : "spbNo", "Click");
+						return;
+					}
+				}
+			};
+			timer.Start();
+			action();
+		}
+		return message;
+	}
+
+	/// <summary>The word being spelled.</summary>
+	public static string Word(FunnyFarm form)
+	{
+		var words = Field<System.Collections.ArrayList>(form, "FAWords");
+		return ((FarmAnimal) words[Field<int>(form, "FAWordsIndex")]).getAnimalWord();
+	}
+
+	/// <summary>
+	/// Empties the coops, then puts into coop i the chicken carrying letter (i + shift) of the
+	/// word, and clicks Check Word. A shift of 0 spells the word right.
+	/// </summary>
+	public static void Spell(FunnyFarm form, int shift)
+	{
+		int length = Word(form).Length;
+		for (int i = 1; i <= 5; i++)
+			Field<ChickenCoup>(form, "chickenCoup" + i).GetResident();
+		for (int i = 0; i < length; i++)
+			Field<ChickenCoup>(form, "chickenCoup" + (i + 1)).AddResident(Field<Chicken>(form, "chicken" + ((i + shift) % length + 1)));
+		Raise(form, "spbCheckWord", "Click");
 	}
 
 	[DllImport("libc")] static extern int dup(int fd);
