@@ -28,15 +28,7 @@ public class DialogTests
 		using (var dialog = new FarmDialog("Shall we?"))
 		{
 			dialog.Show();
-			var box = Farm.Field<PictureBox>(dialog, button);
-			Cursor normal = dialog.Cursor;
-			Farm.Raise(box, "MouseEnter");
-			Assert.Same(Farm.Field<Image>(dialog, highlight), box.Image);
-			Assert.NotSame(normal, dialog.Cursor);
-			Assert.Equal(new Point(0, 0), dialog.Cursor.HotSpot);
-			Farm.Raise(box, "MouseLeave");
-			Assert.Same(Farm.Field<Image>(dialog, plain), box.Image);
-			Assert.Same(normal, dialog.Cursor);
+			Farm.Hover(dialog, button, plain, highlight, dialog.Cursor);
 		}
 	}
 }

@@ -7,9 +7,8 @@ public class GameEndTests
 	[Fact]
 	public void LeavingAGameAsksFirst()
 	{
-		using (FunnyFarm form = Farm.Open())
+		using (FunnyFarm form = Farm.Started())
 		{
-			Farm.Raise(form, "pbMainBarn", "Click");
 			string word = Farm.Word(form);
 
 			string message = Farm.Answer(false, () => Farm.Raise(form, "spbQuitBarn", "Click"));
@@ -26,9 +25,8 @@ public class GameEndTests
 	[Fact]
 	public void SixWordsRightAtFirstTryIsAPerfectGame()
 	{
-		using (FunnyFarm form = Farm.Open())
+		using (FunnyFarm form = Farm.Started())
 		{
-			Farm.Raise(form, "pbMainBarn", "Click");
 			string heard = Farm.Sounds(() => { for (int i = 0; i < 6; i++) Farm.Spell(form, 0); });
 
 			Assert.Equal("pHighScore", Farm.Front(form));
@@ -47,9 +45,8 @@ public class GameEndTests
 	[Fact]
 	public void OneWordAtSecondTryIsNotPerfectAndTheNextGameStartsClean()
 	{
-		using (FunnyFarm form = Farm.Open())
+		using (FunnyFarm form = Farm.Started())
 		{
-			Farm.Raise(form, "pbMainBarn", "Click");
 			Farm.Spell(form, 1);
 			string heard = Farm.Sounds(() => { for (int i = 0; i < 6; i++) Farm.Spell(form, 0); });
 
@@ -68,7 +65,7 @@ public class GameEndTests
 			Assert.Equal("3", Farm.Control(form, "lGuessesLeft").Text);
 			Assert.False(Farm.Control(form, "sbFarmer").Visible);
 			for (int i = 1; i <= 5; i++)
-				Assert.True(Farm.Field<ChickenCoup>(form, "chickenCoup" + i).IsEmpty());
+				Assert.True(Farm.Coop(form, i).IsEmpty());
 		}
 	}
 }

@@ -22,16 +22,7 @@ public class IntroTests
 	public void LearnGameShowsTheFarmerUntilClicked()
 	{
 		using (FunnyFarm form = Farm.Open())
-		{
-			Control speech = Farm.Control(form, "spbFrontPageSpeak");
-			string heard = Farm.Sounds(() => Farm.Raise(form, "spbHelp", "Click"));
-			Assert.Contains(@"PlaySound Sounds\FARMER_-_Intro.wav 131073", heard);
-			Assert.True(speech.Visible);
-
-			heard = Farm.Sounds(() => Farm.Raise(speech, "Click"));
-			Assert.Contains(@"PlaySound Sounds\No_Sound.wav 0", heard);
-			Assert.False(speech.Visible);
-		}
+			Farm.SpeaksUntilClicked(form, "spbHelp", "spbFrontPageSpeak", "FARMER_-_Intro.wav");
 	}
 
 	[Theory]
@@ -41,17 +32,7 @@ public class IntroTests
 	public void IntroButtonsHighlightUnderThePointer(string button, string plain, string highlight)
 	{
 		using (FunnyFarm form = Farm.Open())
-		{
-			var box = Farm.Field<PictureBox>(form, button);
-			Cursor normal = Farm.Field<Cursor>(form, "Normal_Cursor");
-			Farm.Raise(box, "MouseEnter");
-			Assert.Same(Farm.Field<Image>(form, highlight), box.Image);
-			Assert.Equal(new Point(0, 0), form.Cursor.HotSpot);
-			Assert.NotSame(normal, form.Cursor);
-			Farm.Raise(box, "MouseLeave");
-			Assert.Same(Farm.Field<Image>(form, plain), box.Image);
-			Assert.Same(normal, form.Cursor);
-		}
+			Farm.Hover(form, button, plain, highlight, Farm.Field<Cursor>(form, "Normal_Cursor"));
 	}
 
 	[Fact]
