@@ -24,9 +24,8 @@ public class RuleTests
 	[Fact]
 	public void EachWordShowsAsManyChickensAndCoopsAsItHasLetters()
 	{
-		using (FunnyFarm form = Farm.Open())
+		using (FunnyFarm form = Farm.Started())
 		{
-			Farm.Raise(form, "pbMainBarn", "Click");
 			string[] words = { "HORSE", "CAT", "MULE", "HORSE" };
 			Farm.Set(form, "FAWords", new ArrayList(words.Select(w => new FarmAnimal("", "", w)).ToArray()));
 			Farm.Set(form, "FAWordsIndex", -1);
