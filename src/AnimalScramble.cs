@@ -102,7 +102,8 @@ namespace FunnyFarmCSharp
 
 		public void MakeTransparent(string filename){
 			// This changes only the shape. The shown Image stays as it is.
-			Region = GetRegion((Bitmap) Image.FromFile(filename) , TColor);
+			using(Bitmap b = (Bitmap) Image.FromFile(filename))
+				Region = GetRegion(b , TColor);
 		}
 
 		#region Component Designer generated code
@@ -251,9 +252,8 @@ namespace FunnyFarmCSharp
 
 		private void SpeechBubble_MouseEnter(object sender, System.EventArgs e)
 		{
-            // This loads "harrow.cur" as a resource next to this type, making a new cursor on each
-            // enter.
-            this.Cursor = new System.Windows.Forms.Cursor(this.GetType(),"harrow.cur");
+            // The game's one "harrow.cur" cursor, not a new one on each enter.
+            this.Cursor = FunnyFarm.HarrowCursor;
 		}
 
 		private void SpeechBubble_MouseLeave(object sender, System.EventArgs e)

@@ -25,6 +25,11 @@ namespace FunnyFarmCSharp
 		private System.Windows.Forms.PictureBox pbChicken;
 		public System.Windows.Forms.Panel Pen = null;
 		private System.Windows.Forms.Cursor OldCursor = null;
+		// One of each cursor for all chickens and coops, so hovering and dragging make no new ones.
+		internal static System.Windows.Forms.Cursor PickCursor = new Cursor(typeof(Chicken), "pick.cur");
+		internal static System.Windows.Forms.Cursor MoveCursor = new Cursor(typeof(Chicken), "hmove.cur");
+		// Shared, so chickens made within the same clock tick still get their own speeds.
+		private static Random rndr = new Random();
 
 
 		private System.Drawing.Region LRegion = null, RRegion = null;
@@ -40,11 +45,13 @@ namespace FunnyFarmCSharp
 			ChangeDirection();
 			
 			System.Reflection.Assembly asm = System.Reflection.Assembly.GetExecutingAssembly();
-			System.IO.Stream R = asm.GetManifestResourceStream("FunnyFarmCSharp.Chicken-Right-Blue.bmp");
-			System.IO.Stream L = asm.GetManifestResourceStream("FunnyFarmCSharp.Chicken-Left-Blue.bmp");
-
-			RRegion = GetRegion(new System.Drawing.Bitmap(R) , Color.Blue );
-			LRegion = GetRegion(new System.Drawing.Bitmap(L) , Color.Blue );
+			using(System.IO.Stream R = asm.GetManifestResourceStream("FunnyFarmCSharp.Chicken-Right-Blue.bmp"))
+			using(System.IO.Stream L = asm.GetManifestResourceStream("FunnyFarmCSharp.Chicken-Left-Blue.bmp"))
+			using(Bitmap bR = new System.Drawing.Bitmap(R), bL = new System.Drawing.Bitmap(L))
+			{
+				RRegion = GetRegion(bR , Color.Blue );
+				LRegion = GetRegion(bL , Color.Blue );
+			}
 		
 			// A clone is assigned so the cached left and right regions stay intact when the
 			// control's region is later replaced.
@@ -110,7 +117,6 @@ namespace FunnyFarmCSharp
 		/// </summary>
 		private void ChangeDirection()
 		{
-			Random rndr = new Random();
 			vFactor = rndr.Next(1, 5);
 			hFactor = rndr.Next(1, 5);
 		}
@@ -176,6 +182,7 @@ namespace FunnyFarmCSharp
 			this.tbLetter.Text = "A";
 			this.tbLetter.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
 			this.tbLetter.MouseEnter += new System.EventHandler(this.tbLetter_MouseEnter);
+			this.tbLetter.MouseLeave += new System.EventHandler(this.pbChicken_MouseLeave);
 			this.tbLetter.MouseUp += new System.Windows.Forms.MouseEventHandler(this.Chicken_MouseUp);
 			this.tbLetter.MouseMove += new System.Windows.Forms.MouseEventHandler(this.Chicken_MouseMove);
 			this.tbLetter.MouseDown += new System.Windows.Forms.MouseEventHandler(this.Chicken_MouseDown);
@@ -235,7 +242,8 @@ namespace FunnyFarmCSharp
 				if(hFactor < 0)
 				{
 					hFactor = -hFactor;
-					pbChicken.Image = Image.FromFile("Images/Chicken-Left-Transparent.gif");
+					using(Image old = pbChicken.Image)
+						pbChicken.Image = Image.FromFile("Images/Chicken-Left-Transparent.gif");
 					this.Region = (System.Drawing.Region)LRegion.Clone();	
 				}
 			}
@@ -245,7 +253,8 @@ namespace FunnyFarmCSharp
 				if(hFactor > 0)
 				{
 					hFactor = -hFactor;
-					pbChicken.Image = Image.FromFile("Images/Chicken-Right-Transparent.gif");
+					using(Image old = pbChicken.Image)
+						pbChicken.Image = Image.FromFile("Images/Chicken-Right-Transparent.gif");
 					this.Region = (System.Drawing.Region)RRegion.Clone();
 				}
 			}
@@ -277,7 +286,7 @@ namespace FunnyFarmCSharp
 			MouseX = Control.MousePosition.X - (Form.ActiveForm.Location.X + Pen.Parent.Location.X + this.Width /2 ); 
 			MouseY = Control.MousePosition.Y - (Form.ActiveForm.Location.Y + Pen.Parent.Location.Y + this.Height);
 		
-			this.Cursor = new Cursor(GetType(), "hmove.cur");
+			this.Cursor = MoveCursor;
 			if(ff.SoundOn)
 				PlaySound("Sounds\\chicken.wav", 0, 1);
 			ff.Dragging_Chicken(this);
@@ -357,7 +366,7 @@ namespace FunnyFarmCSharp
 		private void tbLetter_MouseEnter(object sender, System.EventArgs e)
 		{
 			OldCursor = Cursor;
-			Cursor = new Cursor(GetType(), "pick.cur");			
+			Cursor = PickCursor;
 		}
 
 

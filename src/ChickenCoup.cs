@@ -96,7 +96,8 @@ namespace FunnyFarmCSharp
 			c.Visible = false;
 			c.SetHome(this);
 			CoupLetter.Text = c.GetChar().ToString();
-			pbCoup.Image = Image.FromFile("Images/coup-transparent-populated.gif");
+			using(Image old = pbCoup.Image)
+				pbCoup.Image = Image.FromFile("Images/coup-transparent-populated.gif");
 		}
 		/// <summary>
 		/// Releases the resident back to roaming, clears the letter and stops any blinking; returns
@@ -111,7 +112,8 @@ namespace FunnyFarmCSharp
 			// Set to a space, not emptied, so GetChar returns ' ' for an empty coop either way.
 			CoupLetter.Text = " ";
 			resident.SetHome(null);
-			pbCoup.Image = Image.FromFile("Images/coup-transparent.gif");
+			using(Image old = pbCoup.Image)
+				pbCoup.Image = Image.FromFile("Images/coup-transparent.gif");
 			Chicken tmpChicken = resident;
 			resident = null;
 			ff.StopBlink();
@@ -158,7 +160,7 @@ namespace FunnyFarmCSharp
 		{
 			if(chick != null)
 			{
-				this.Cursor = new Cursor(GetType(), "hmove.cur");
+				this.Cursor = Chicken.MoveCursor;
 				chick.Chicken_MouseMove(sender, e);
 			}
 		}
@@ -167,7 +169,7 @@ namespace FunnyFarmCSharp
 		{
 			if(chick != null)
 			{
-				this.Cursor = new Cursor(GetType(), "pick.cur");
+				this.Cursor = Chicken.PickCursor;
 				chick.Chicken_MouseUp(sender, e);
 				chick = null;
 			}
@@ -178,7 +180,7 @@ namespace FunnyFarmCSharp
 			Old_Cur = Cursor;
 			if(!IsEmpty())
 			{
-				Cursor = new Cursor(GetType(), "pick.cur");
+				Cursor = Chicken.PickCursor;
 			}
 		}
 

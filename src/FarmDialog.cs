@@ -41,6 +41,13 @@ namespace FunnyFarmCSharp
 			{
 				components.Dispose();
 			}
+			if( disposing )
+			{
+				iYes.Dispose();
+				iYesH.Dispose();
+				iNo.Dispose();
+				iNoH.Dispose();
+			}
 			base.Dispose( disposing );
 		}
 
@@ -142,8 +149,8 @@ namespace FunnyFarmCSharp
 		{
 			// MouseLeave restores this cursor.
 			oldCur = Cursor;
-			// Loads a cursor embedded in this assembly, named under this type's namespace.
-			Cursor = new Cursor ( this.GetType(), "harrow.cur" );
+			// The game's one harrow cursor, not a new one on each enter.
+			Cursor = FunnyFarm.HarrowCursor;
 			spbYes.Image = iYesH;
 		}
 
@@ -157,7 +164,7 @@ namespace FunnyFarmCSharp
 		private void spbNo_MouseEnter(object sender, System.EventArgs e)
 		{
 			oldCur = Cursor;
-			Cursor = new Cursor ( this.GetType(), "harrow.cur" );
+			Cursor = FunnyFarm.HarrowCursor;
 			spbNo.Image = iNoH;
 		}
 

@@ -111,6 +111,11 @@ namespace FunnyFarmCSharp {
 		private Cursor Normal_Cursor = null;
 		
 		/// <summary>
+		/// The 'hand' pointer over buttons and bubbles, loaded once for all of them.
+		/// </summary>
+		internal static Cursor HarrowCursor = new Cursor(typeof(FunnyFarm), "harrow.cur");
+		
+		/// <summary>
 		/// The score for each guess.
 		/// </summary>
 		private int SCORE_FACTOR = 100;
@@ -1256,6 +1261,7 @@ namespace FunnyFarmCSharp {
 
 				pIntro.BringToFront();
 			}
+			infoBox.Dispose();
 		}
 
 
@@ -1360,6 +1366,7 @@ namespace FunnyFarmCSharp {
 				// playing.
 				Application.Exit();
 			}
+			infoBox.Dispose();
 		}
 
 		private void spbHelp_MouseEnter(object sender, System.EventArgs e) {
@@ -1462,6 +1469,7 @@ namespace FunnyFarmCSharp {
 				StopSound();
 				next_level(false);
 			}
+			infoBox.Dispose();
 		}		
 		
 		/// <summary>
@@ -1603,7 +1611,7 @@ namespace FunnyFarmCSharp {
 
 		private void button_entered(object sender, System.EventArgs e) {
 			// Change cursor to 'hand' icon.
-			this.Cursor = new Cursor(this.GetType(), "harrow.cur");
+			this.Cursor = HarrowCursor;
 		}
 
 		private void button_left(object sender, System.EventArgs e) {
