@@ -168,7 +168,7 @@ namespace FunnyFarmCSharp
 			// 
 			this.tMover.Enabled = true;
 			this.tMover.Interval = 50;
-			this.tMover.Tick += new System.EventHandler(this.timer1_Tick);
+			this.tMover.Tick += new System.EventHandler(this.tMover_Tick);
 			// 
 			// tbLetter
 			// 
@@ -220,7 +220,7 @@ namespace FunnyFarmCSharp
 		/// Moves only while roaming and not being dragged; at a 50 ms interval a speed of 4 moves
 		/// about 80 pixels per second.
 		/// </summary>
-		private void timer1_Tick(object sender, System.EventArgs e)
+		private void tMover_Tick(object sender, System.EventArgs e)
 		{
 			if(roam && !MDFlag)
 			{

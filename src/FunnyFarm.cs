@@ -661,7 +661,7 @@ namespace FunnyFarmCSharp {
 			this.spbScoreQuitBarn.TabIndex = 36;
 			this.spbScoreQuitBarn.TabStop = false;
 			this.spbScoreQuitBarn.TColor = System.Drawing.Color.Blue;
-			this.spbScoreQuitBarn.Click += new System.EventHandler(this.button3_Click);
+			this.spbScoreQuitBarn.Click += new System.EventHandler(this.spbScoreQuitBarn_Click);
 			this.spbScoreQuitBarn.MouseEnter += new System.EventHandler(this.spbScoreQuitBarn_MouseEnter);
 			this.spbScoreQuitBarn.MouseLeave += new System.EventHandler(this.spbScoreQuitBarn_MouseLeave);
 			// 
@@ -812,7 +812,7 @@ namespace FunnyFarmCSharp {
 			this.spbSkipWord.TabIndex = 24;
 			this.spbSkipWord.TabStop = false;
 			this.spbSkipWord.TColor = System.Drawing.Color.Blue;
-			this.spbSkipWord.Click += new System.EventHandler(this.lSkipWord_Click);
+			this.spbSkipWord.Click += new System.EventHandler(this.spbSkipWord_Click);
 			this.spbSkipWord.MouseEnter += new System.EventHandler(this.spbSkipWord_MouseEnter);
 			this.spbSkipWord.MouseLeave += new System.EventHandler(this.spbSkipWord_MouseLeave);
 			// 
@@ -865,7 +865,7 @@ namespace FunnyFarmCSharp {
 			this.spbCheckWord.TabIndex = 26;
 			this.spbCheckWord.TabStop = false;
 			this.spbCheckWord.TColor = System.Drawing.Color.Blue;
-			this.spbCheckWord.Click += new System.EventHandler(this.lCheckWord_Click);
+			this.spbCheckWord.Click += new System.EventHandler(this.spbCheckWord_Click);
 			this.spbCheckWord.MouseEnter += new System.EventHandler(this.spbCheckWord_MouseEnter);
 			this.spbCheckWord.MouseLeave += new System.EventHandler(this.spbCheckWord_MouseLeave);
 			// 
@@ -891,9 +891,9 @@ namespace FunnyFarmCSharp {
 			this.spbQuitBarn.TabIndex = 23;
 			this.spbQuitBarn.TabStop = false;
 			this.spbQuitBarn.TColor = System.Drawing.Color.Blue;
-			this.spbQuitBarn.Click += new System.EventHandler(this.pbQuitBarn_Click);
-			this.spbQuitBarn.MouseEnter += new System.EventHandler(this.pbQuitBarn_MouseEnter);
-			this.spbQuitBarn.MouseLeave += new System.EventHandler(this.pbQuitBarn_MouseLeave);
+			this.spbQuitBarn.Click += new System.EventHandler(this.spbQuitBarn_Click);
+			this.spbQuitBarn.MouseEnter += new System.EventHandler(this.spbQuitBarn_MouseEnter);
+			this.spbQuitBarn.MouseLeave += new System.EventHandler(this.spbQuitBarn_MouseLeave);
 			// 
 			// chickenCoup5
 			// 
@@ -1080,12 +1080,12 @@ namespace FunnyFarmCSharp {
 			Application.Run(new FunnyFarm());
 		}
 	
-		private void pbQuitBarn_MouseEnter(object sender, System.EventArgs e) {
+		private void spbQuitBarn_MouseEnter(object sender, System.EventArgs e) {
 			spbQuitBarn.Image = iBarnSmallH;
 			button_entered(null, null);
 		}
 	
-		private void pbQuitBarn_MouseLeave(object sender, System.EventArgs e) {
+		private void spbQuitBarn_MouseLeave(object sender, System.EventArgs e) {
 			spbQuitBarn.Image = iBarnSmall;
 			button_left(null, null);
 		}
@@ -1247,7 +1247,7 @@ namespace FunnyFarmCSharp {
 		/// <summary>
 		/// Process a request to quit the main Funny Farm game and head home.
 		/// </summary>
-		private void pbQuitBarn_Click(object sender, System.EventArgs e) {
+		private void spbQuitBarn_Click(object sender, System.EventArgs e) {
 			FarmDialog infoBox =
 				new FarmDialog("Are you sure you want to end this game?\nYou will " +
 				               "lose all your points and return home to the main screen.");
@@ -1458,7 +1458,7 @@ namespace FunnyFarmCSharp {
 		/// <summary>
 		/// Process the 'use' of the 'Skip Word' button.
 		/// </summary>
-		private void lSkipWord_Click(object sender, System.EventArgs e) {
+		private void spbSkipWord_Click(object sender, System.EventArgs e) {
 			FarmDialog infoBox =
 				new FarmDialog("Are you sure you want to skip this word?\nYou will " +
 				               "get 0 points for this word if you do so!");
@@ -1475,7 +1475,7 @@ namespace FunnyFarmCSharp {
 		/// <summary>
 		/// Process the 'use' of the 'Check Word' button.
 		/// </summary>
-		private void lCheckWord_Click(object sender, System.EventArgs e) {
+		private void spbCheckWord_Click(object sender, System.EventArgs e) {
 			spbGameSpeak.Visible = false;
 			StopSound();
 			
@@ -1633,7 +1633,7 @@ namespace FunnyFarmCSharp {
 			button_left(null, null);
 		}
 
-		private void button3_Click(object sender, System.EventArgs e) {
+		private void spbScoreQuitBarn_Click(object sender, System.EventArgs e) {
 			spbGameSpeak.Visible = false;
 			sbFarmerEnd.Hide();
 			pIntro.BringToFront();
