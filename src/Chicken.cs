@@ -55,7 +55,7 @@ namespace FunnyFarmCSharp
 		
 			// A clone is assigned so the cached left and right regions stay intact when the
 			// control's region is later replaced.
-			this.Region = (System.Drawing.Region)LRegion.Clone();			
+			this.Region = LRegion.Clone();			
 
 
 		}
@@ -69,7 +69,7 @@ namespace FunnyFarmCSharp
 		{
 			// Rebuilt from R, G and B alone so the alpha is always 255, matching the opaque pixels
 			// GetPixel returns for a bitmap; a color with another alpha would never compare equal.
-			Color cHole = Color.FromArgb((int)color.R,(int)color.G,(int)color.B);
+			Color cHole = Color.FromArgb(color.R,color.G,color.B);
 			Region r = new Region();
 			r.MakeEmpty();
 			// checker un pixel en x, y
@@ -244,7 +244,7 @@ namespace FunnyFarmCSharp
 					hFactor = -hFactor;
 					using(Image old = pbChicken.Image)
 						pbChicken.Image = Image.FromFile("Images/Chicken-Left-Transparent.gif");
-					this.Region = (System.Drawing.Region)LRegion.Clone();	
+					this.Region = LRegion.Clone();	
 				}
 			}
 			else if(this.Location.X + this.Width > Pen.Width)
@@ -255,7 +255,7 @@ namespace FunnyFarmCSharp
 					hFactor = -hFactor;
 					using(Image old = pbChicken.Image)
 						pbChicken.Image = Image.FromFile("Images/Chicken-Right-Transparent.gif");
-					this.Region = (System.Drawing.Region)RRegion.Clone();
+					this.Region = RRegion.Clone();
 				}
 			}
 			if(this.Location.Y < 0)

@@ -1448,8 +1448,8 @@ namespace FunnyFarmCSharp {
 			
 			// All five chickens are moved, including any hidden for a short word.
 			for (int i = 0; i < Chickens.Count; i++) {
-				int rx = generator.Next(0, ((Panel) pPen).Width);
-				int ry = generator.Next(0, ((Panel) pPen).Height);
+				int rx = generator.Next(0, pPen.Width);
+				int ry = generator.Next(0, pPen.Height);
 				
 				((Chicken) Chickens[i]).Location = new Point(rx,ry);
 			}
