@@ -29,7 +29,7 @@ namespace FunnyFarmCSharp
 		internal static System.Windows.Forms.Cursor PickCursor = new Cursor(typeof(Chicken), "pick.cur");
 		internal static System.Windows.Forms.Cursor MoveCursor = new Cursor(typeof(Chicken), "hmove.cur");
 		// Shared, so chickens made within the same clock tick still get their own speeds.
-		private static Random rndr = new Random();
+		private static Random random = new Random();
 
 
 		private System.Drawing.Region LRegion = null, RRegion = null;
@@ -117,8 +117,8 @@ namespace FunnyFarmCSharp
 		/// </summary>
 		private void ChangeDirection()
 		{
-			vFactor = rndr.Next(1, 5);
-			hFactor = rndr.Next(1, 5);
+			vFactor = random.Next(1, 5);
+			hFactor = random.Next(1, 5);
 		}
 		public void SetPen(Panel p)
 		{

@@ -1121,7 +1121,7 @@ namespace FunnyFarmCSharp {
 		private Region GetRegion(Bitmap _img, Color color) {
 			// Alpha is forced to 255 so that the key colour matches the opaque pixels GetPixel
 			// returns, whatever alpha the caller passes.
-			Color region = Color.FromArgb(color.R,color.G,color.B);
+			Color key = Color.FromArgb(color.R,color.G,color.B);
 			Region r = new Region();
 			r.MakeEmpty();
 			Rectangle row = new Rectangle(0,0,0,0);
@@ -1133,14 +1133,14 @@ namespace FunnyFarmCSharp {
 			for(int y=0;y<_img.Height;y++) {
 				for(int x=0;x<_img.Width;x++) {
 					if (!inRow) {
-						if (_img.GetPixel(x,y) != region) {
+						if (_img.GetPixel(x,y) != key) {
 							inRow = true;
 							row.X = x;
 							row.Y = y;
 							row.Height = 1;
 						}
 					} else {
-						if (_img.GetPixel(x,y) == region) {
+						if (_img.GetPixel(x,y) == key) {
 							inRow = false;
 							row.Width = x-row.X;
 							r.Union(row);
@@ -1172,8 +1172,6 @@ namespace FunnyFarmCSharp {
 			
 			// The chicken being dragged is used rather than the sender, since Move fires for every
 			// chicken, including those moved in code.
-			Chicken currChicken = dragging;
-			
 			// Check all coups
 			foreach(ChickenCoup coup in Coups) {
 
@@ -1181,13 +1179,13 @@ namespace FunnyFarmCSharp {
 				// and no other chicken OR
 				// (2) It is empty and the chicken has no previous coup
 				// put it into this coup.
-				if (currChicken.IsOver(coup) && coup.Visible) {
+				if (dragging.IsOver(coup) && coup.Visible) {
 					// A chicken settles only into an empty coup when it is not already in one, or
 					// back into the coup it already occupies. This means it never displaces
 					// another chicken.
-					if ( (coup.IsEmpty() && currChicken.IsIn() == null) ||
-						(!coup.IsEmpty() && currChicken.IsIn() == coup) ) {
-						coup.AddResident(currChicken);
+					if ( (coup.IsEmpty() && dragging.IsIn() == null) ||
+						(!coup.IsEmpty() && dragging.IsIn() == coup) ) {
+						coup.AddResident(dragging);
 						flickerStop = true;
 						break;
 					}			
