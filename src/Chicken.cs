@@ -72,7 +72,7 @@ namespace FunnyFarmCSharp
 			Color cHole = Color.FromArgb(color.R,color.G,color.B);
 			Region r = new Region();
 			r.MakeEmpty();
-			// checker un pixel en x, y
+			// check one pixel at x, y
 			Rectangle RectTmp = new Rectangle(0,0,0,0);
 			bool Started = false;
 			for(int j=0;j<_img.Height;j++)
@@ -134,7 +134,6 @@ namespace FunnyFarmCSharp
 			this.tbLetter.Text = c.ToString();
 		}
 
-		#region Component Designer generated code
 		/// <summary>
 		/// Clean up any resources being used.
 		/// </summary>
@@ -213,7 +212,6 @@ namespace FunnyFarmCSharp
 			this.MouseDown += new System.Windows.Forms.MouseEventHandler(this.Chicken_MouseDown);
 			this.ResumeLayout(false);
 		}
-		#endregion
 		#endregion
 
 		/// <summary>

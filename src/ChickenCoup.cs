@@ -11,7 +11,7 @@ namespace FunnyFarmCSharp
 	/// </summary>
 	public class ChickenCoup : System.Windows.Forms.UserControl
 	{
-		// El constructor
+		// Constructor
 		public ChickenCoup()
 		{
 			InitializeComponent();

@@ -344,6 +344,7 @@ namespace FunnyFarmCSharp {
 		private ArrayList GenerateWordList(ArrayList FAWE, ArrayList FAWM, ArrayList FAWH) {
 			ArrayList newWords = new ArrayList();
 			
+			// The seed is the current second only, so it takes one of 60 values.
 			Random generator = new Random(DateTime.Now.Second);
 
 			newWords.Add(FAWE[generator.Next(0, FAWE.Count)]);
@@ -1374,7 +1375,6 @@ namespace FunnyFarmCSharp {
 
 		private void spbHelp_MouseLeave(object sender, System.EventArgs e) {
 			spbHelp.Image = iHELP;
-			// The seed is the current second only, so it takes one of 60 values.
 			button_left(null, null);
 		}
 
